@@ -547,5 +547,36 @@ this.ResumeLayout(false);
 this.PerformLayout();
 
     }
+
+    private System.Windows.Forms.DataGridViewButtonColumn run;
+    private System.Windows.Forms.DataGridViewTextBoxColumn stt;
+    private System.Windows.Forms.DataGridViewButtonColumn auto;
+    private System.Windows.Forms.DataGridViewButtonColumn login_gmail;
+    private System.Windows.Forms.DataGridViewTextBoxColumn nameprofile;
+    private System.Windows.Forms.DataGridViewTextBoxColumn profile_path;
+    private System.Windows.Forms.DataGridViewTextBoxColumn proxy;
+    private System.Windows.Forms.DataGridViewTextBoxColumn status;
+    private System.Windows.Forms.DataGridViewCheckBoxColumn selectProfile;
+    private System.Windows.Forms.DataGridViewTextBoxColumn gmail;
+    private MetroFramework.Controls.MetroPanel metroPanelCommand;
+    private System.Windows.Forms.NumericUpDown upDownThreads;
+    private MetroFramework.Controls.MetroLabel metroLabel4;
+    private MetroFramework.Controls.MetroCheckBox ckbGgNews;
+    private MetroFramework.Controls.MetroCheckBox ckbDrive;
+    private MetroFramework.Controls.MetroCheckBox ckbGmail;
+    private MetroFramework.Controls.MetroCheckBox ckbYoutube;
+    private MetroFramework.Controls.MetroLabel metroLabel3;
+    private MetroFramework.Controls.MetroCheckBox ckbNews;
+    private MetroFramework.Controls.MetroCheckBox ckbAlert;
+    private System.Windows.Forms.NumericUpDown numberDelay;
+    private MetroFramework.Controls.MetroLabel metroLabel2;
+    private MetroFramework.Controls.MetroRadioButton rdbtnKhang2;
+    private MetroFramework.Controls.MetroRadioButton rdbtnKhang1;
+    private MetroFramework.Controls.MetroLabel metroLabel1;
+    private MetroFramework.Controls.MetroTextBox metroTextBoxNameProfile;
+    private MetroFramework.Controls.MetroLabel metroLabelNameProfile;
+    private MetroFramework.Controls.MetroLabel metroLabelKey;
+    private MetroFramework.Controls.MetroLabel metroLabelThoihan;
+    private MetroFramework.Controls.MetroLabel metroLabel5;
   }
 }
