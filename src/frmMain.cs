@@ -57,6 +57,7 @@ namespace Profile_Auto
                 drivers.Clear();
             }
         }
+
         private void feedSelected_Click(object sender, EventArgs e)
         {
             // The task is built, then started separately, so feedSelected runs off the click
@@ -179,6 +180,7 @@ namespace Profile_Auto
             });
             task.Start();
         }
+
         /// <summary>
         /// Reads gmail.txt, one "email|password" or "email|password|proxy" account a line, blank
         /// lines skipped; null, after a message, when there is no such file.
