@@ -230,7 +230,11 @@ namespace Profile_Auto
                 HttpWebResponse httpWebResponse = (HttpWebResponse)request.GetResponse();
 
                 // The body is read fully as text, so Size counts characters, not bytes received.
-                string html = new StreamReader(httpWebResponse.GetResponseStream()).ReadToEnd();
+                string html;
+                using (StreamReader reader = new StreamReader(httpWebResponse.GetResponseStream()))
+                {
+                    html = reader.ReadToEnd();
+                }
 				stopwatch.Stop();
                 response.Size = this.SizeSuffix(html.Length);
                 response.Result = html;
@@ -253,7 +257,11 @@ namespace Profile_Auto
 				HttpWebResponse httpWebResponse = (HttpWebResponse)e.Response;
 				if (this.IgnoreProtocolErrors && httpWebResponse != null)
 				{
-					string html = new StreamReader(httpWebResponse.GetResponseStream()).ReadToEnd();
+					string html;
+					using (StreamReader reader = new StreamReader(httpWebResponse.GetResponseStream()))
+					{
+						html = reader.ReadToEnd();
+					}
                     response.Size = this.SizeSuffix(html.Length);
                     response.Result = html;
 					response.Headers = WebHeaderCollectionToListHeader(httpWebResponse.Headers).ToArray();
@@ -335,7 +343,11 @@ namespace Profile_Auto
 				}
                 HttpWebResponse httpWebResponse = (HttpWebResponse)request.GetResponse();
 
-                string html = new StreamReader(httpWebResponse.GetResponseStream()).ReadToEnd();
+                string html;
+                using (StreamReader reader = new StreamReader(httpWebResponse.GetResponseStream()))
+                {
+                    html = reader.ReadToEnd();
+                }
 				stopwatch.Stop();
                 response.Size = this.SizeSuffix(html.Length);
                 response.Result = html;
@@ -354,7 +366,11 @@ namespace Profile_Auto
 				HttpWebResponse httpWebResponse = (HttpWebResponse)e.Response;
 				if (this.IgnoreProtocolErrors && httpWebResponse != null)
 				{
-					string html = new StreamReader(httpWebResponse.GetResponseStream()).ReadToEnd();
+					string html;
+					using (StreamReader reader = new StreamReader(httpWebResponse.GetResponseStream()))
+					{
+						html = reader.ReadToEnd();
+					}
                     response.Size = this.SizeSuffix(html.Length);
                     response.Result = html;
 					response.Headers = WebHeaderCollectionToListHeader(httpWebResponse.Headers).ToArray();

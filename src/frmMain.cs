@@ -128,7 +128,7 @@ namespace Profile_Auto
             long dayAtRunCalendar = long.Parse(currentDateTime.ToString("dd"));
             Task task = new Task(() =>
             {
-                btnFeedCalendar.Text = "Đang chạy nuôi theo lịch....";
+                this.Invoke((Action)(() => btnFeedCalendar.Text = "Đang chạy nuôi theo lịch...."));
                 while (true)
                 {
                     currentDateTime = DateTime.Now;
@@ -149,7 +149,7 @@ namespace Profile_Auto
                         }
                         else
                         {
-                            this.btnFeedCalendar.Text = "Chưa đến giờ FEED,đợi đến "+ hourRun.ToString()+ "h00";
+                            this.Invoke((Action)(() => this.btnFeedCalendar.Text = "Chưa đến giờ FEED,đợi đến "+ hourRun.ToString()+ "h00"));
                             System.Console.WriteLine("Chưa đến giờ để chạy");
                         }
                     }
@@ -167,7 +167,7 @@ namespace Profile_Auto
                     {
                         if (oneRunDay > 0)
                         {
-                            this.btnFeedCalendar.Text = "Đợi ngày mới để FEED";
+                            this.Invoke((Action)(() => this.btnFeedCalendar.Text = "Đợi ngày mới để FEED"));
                             System.Console.WriteLine("Đợi ngày mới để feed");
                         }
                     }
@@ -283,9 +283,17 @@ namespace Profile_Auto
                 }
                 catch (Exception ex)
                 {
-                    row.Cells[7].Value = "Lỗi: " + ex.Message;
+                    setStatus(row, "Lỗi: " + ex.Message);
                 }
             });
+        }
+
+        /// <summary>
+        /// Shows the text in the row's Status, on the form's thread.
+        /// </summary>
+        private void setStatus(DataGridViewRow row, string status)
+        {
+            Invoke((Action)(() => row.Cells[7].Value = status));
         }
 
         private void startRows(List<DataGridViewRow> rows, Action<DataGridViewRow> job)
@@ -321,7 +329,7 @@ namespace Profile_Auto
                 case 0:
                     startRows(rows, row => {
                         openChrome(row);
-                        row.Cells[7].Value = "Đã mở Chrome";
+                        setStatus(row, "Đã mở Chrome");
                     });
                     break;
                 case 2:
@@ -385,7 +393,7 @@ namespace Profile_Auto
             string email = Convert.ToString(row.Cells[9].Value);
             if (email == "")
             {
-                row.Cells[7].Value = "Chưa có Gmail";
+                setStatus(row, "Chưa có Gmail");
                 return;
             }
             string[] account = (readGmail() ?? new List<string[]>()).FirstOrDefault(a => a[0] == email);
@@ -402,7 +410,7 @@ namespace Profile_Auto
                     try { return !passwordNext.Displayed; }
                     catch (StaleElementReferenceException) { return true; }
                 });
-                row.Cells[7].Value = driver.Url.StartsWith(Settings.Default.LoginUrl) ? "Login thất bại" : "Login thành công";
+                setStatus(row, driver.Url.StartsWith(Settings.Default.LoginUrl) ? "Login thất bại" : "Login thành công");
                 if (thenFeed)
                 {
                     feedProfile(row, driver);
@@ -424,11 +432,11 @@ namespace Profile_Auto
                 Tuple.Create(ckbGgNews, Settings.Default.GgNewsUrl) };
             foreach (var service in services.Where(s => s.Item1.Checked))
             {
-                row.Cells[7].Value = "Đang nuôi " + service.Item1.Text;
+                setStatus(row, "Đang nuôi " + service.Item1.Text);
                 driver.Navigate().GoToUrl(service.Item2);
                 Thread.Sleep(TimeSpan.FromSeconds((double)numberDelay.Value));
             }
-            row.Cells[7].Value = "Nuôi xong";
+            setStatus(row, "Nuôi xong");
         }
     }
 }

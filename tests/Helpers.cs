@@ -29,6 +29,8 @@ namespace Profile_Auto.Tests
             if (Directory.Exists("Profiles"))
                 Directory.Delete("Profiles", true);
             File.Delete("gmail.txt");
+            // A control changed off the form's thread throws, as on Windows under a debugger.
+            Control.CheckForIllegalCrossThreadCalls = true;
             Form.Show();
         }
 
@@ -64,6 +66,7 @@ namespace Profile_Auto.Tests
             while (!done())
             {
                 Assert.True(clock.Elapsed.TotalSeconds < seconds, "timed out");
+                Application.DoEvents(); // runs what the jobs hand to the form's thread
                 Thread.Sleep(200);
             }
         }
