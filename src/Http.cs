@@ -115,7 +115,7 @@ namespace Profile_Auto
 			// stores a name twice; an unknown name does nothing.
 			if (headers.Any(i => i.Name == name))
 			{
-				this.headers.Remove(headers.Where(i => i.Name == name).ToList().FirstOrDefault());
+				this.headers.Remove(headers.First(i => i.Name == name));
 			}
 		}
 

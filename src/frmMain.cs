@@ -115,8 +115,7 @@ namespace Profile_Auto
             this.loadGmail.Enabled = false;
             this.btnFeedSelected.Enabled = false;
             this.metroButtonClearTable.Enabled = false;
-            // The shown code never re-enables these buttons, so they stay locked while the form is
-            // open.
+            // Nothing re-enables these buttons, so they stay locked while the form is open.
             this.btnFeedCalendar.Enabled = false;
             dataGridView.ForeColor = Color.Blue;
             DateTime currentDateTime = DateTime.Now;
