@@ -183,6 +183,17 @@ namespace Profile_Auto
 		}
 
 		/// <summary>
+		/// Reads the whole body as text and closes the response stream, which frees the connection.
+		/// </summary>
+		private string ReadBody(HttpWebResponse httpWebResponse)
+		{
+			using (StreamReader reader = new StreamReader(httpWebResponse.GetResponseStream()))
+			{
+				return reader.ReadToEnd();
+			}
+		}
+
+		/// <summary>
 		/// Each call builds a new HttpWebRequest, so later property or header changes affect only
 		/// later calls; empty optional values keep framework defaults.
 		/// </summary>
@@ -230,11 +241,7 @@ namespace Profile_Auto
                 HttpWebResponse httpWebResponse = (HttpWebResponse)request.GetResponse();
 
                 // The body is read fully as text, so Size counts characters, not bytes received.
-                string html;
-                using (StreamReader reader = new StreamReader(httpWebResponse.GetResponseStream()))
-                {
-                    html = reader.ReadToEnd();
-                }
+                string html = this.ReadBody(httpWebResponse);
 				stopwatch.Stop();
                 response.Size = this.SizeSuffix(html.Length);
                 response.Result = html;
@@ -257,11 +264,7 @@ namespace Profile_Auto
 				HttpWebResponse httpWebResponse = (HttpWebResponse)e.Response;
 				if (this.IgnoreProtocolErrors && httpWebResponse != null)
 				{
-					string html;
-					using (StreamReader reader = new StreamReader(httpWebResponse.GetResponseStream()))
-					{
-						html = reader.ReadToEnd();
-					}
+					string html = this.ReadBody(httpWebResponse);
                     response.Size = this.SizeSuffix(html.Length);
                     response.Result = html;
 					response.Headers = WebHeaderCollectionToListHeader(httpWebResponse.Headers).ToArray();
@@ -343,11 +346,7 @@ namespace Profile_Auto
 				}
                 HttpWebResponse httpWebResponse = (HttpWebResponse)request.GetResponse();
 
-                string html;
-                using (StreamReader reader = new StreamReader(httpWebResponse.GetResponseStream()))
-                {
-                    html = reader.ReadToEnd();
-                }
+                string html = this.ReadBody(httpWebResponse);
 				stopwatch.Stop();
                 response.Size = this.SizeSuffix(html.Length);
                 response.Result = html;
@@ -366,11 +365,7 @@ namespace Profile_Auto
 				HttpWebResponse httpWebResponse = (HttpWebResponse)e.Response;
 				if (this.IgnoreProtocolErrors && httpWebResponse != null)
 				{
-					string html;
-					using (StreamReader reader = new StreamReader(httpWebResponse.GetResponseStream()))
-					{
-						html = reader.ReadToEnd();
-					}
+					string html = this.ReadBody(httpWebResponse);
                     response.Size = this.SizeSuffix(html.Length);
                     response.Result = html;
 					response.Headers = WebHeaderCollectionToListHeader(httpWebResponse.Headers).ToArray();
