@@ -403,11 +403,12 @@ namespace Profile_Auto
                 driver.FindElement(By.CssSelector("input[name=Passwd]")).SendKeys(account == null ? "" : account[1]);
                 IWebElement passwordNext = driver.FindElement(By.Id("passwordNext"));
                 passwordNext.Click();
-                // The clicked button goes stale once the next page has loaded; success is the
-                // browser having left the sign-in page.
+                // The clicked button goes stale, or while the next page loads no longer belongs to
+                // the document, once the browser has left the page; success is its having left the
+                // sign-in page.
                 new WebDriverWait(driver, TimeSpan.FromSeconds(10)).Until(d => {
                     try { return !passwordNext.Displayed; }
-                    catch (StaleElementReferenceException) { return true; }
+                    catch (WebDriverException) { return true; }
                 });
                 setStatus(row, driver.Url.StartsWith(Settings.Default.LoginUrl) ? "Login thất bại" : "Login thành công");
                 if (thenFeed)
